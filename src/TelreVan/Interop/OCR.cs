@@ -10,6 +10,16 @@ namespace OCR
     using System.Security;
     using System.Security.Permissions;
 
+    [ComImport, Guid("93549550-72A3-4510-A46F-7E7B92200482"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(0x1090)]
+    public interface __SpeedOCR
+    {
+    }
+
+    [ComEventInterface(typeof(__SpeedOCR), typeof(__SpeedOCR_EventProvider)), TypeLibType(0x10)]
+    public interface __SpeedOCR_Event
+    {
+    }
+
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public sealed class __SpeedOCR_SinkHelper : __SpeedOCR
     {
@@ -56,6 +66,11 @@ namespace OCR
         string DoOCR();
     }
 
+    [ComImport, Guid("EDFEAD4B-7253-449F-AC7D-A555691F1BD2"), CoClass(typeof(Cls_OCRClass))]
+    public interface Cls_OCR : _Cls_OCR
+    {
+    }
+
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("D96601C0-088E-4297-9B42-73DB106444CE")]
     public class Cls_OCRClass : _Cls_OCR, Cls_OCR
     {
@@ -73,6 +88,11 @@ namespace OCR
         object GetROI([In, Out] ref int nLeft, [In, Out] ref int nTop, [In, Out] ref int nWidth, [In, Out] ref int nHeight);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000d)]
         void ReDraw();
+    }
+
+    [ComImport, Guid("EC07C80C-82CE-487B-8D83-95B9CB062EE5"), CoClass(typeof(SpeedOCRClass))]
+    public interface SpeedOCR : _SpeedOCR, __SpeedOCR_Event
+    {
     }
 
     [Guid("915C9EA4-C23F-4997-B022-D90F5AE7B3A0")]
