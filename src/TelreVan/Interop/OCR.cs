@@ -50,7 +50,7 @@ namespace OCR
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 80, 0x95, 0x54, 0x93, 0xa3, 0x72, 0x10, 0x45, 0xa4, 0x6f, 0x7e, 0x7b, 0x92, 0x20, 4, 130 });
+            Guid riid = typeof(__SpeedOCR).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             this.m_ConnectionPoint = (IConnectionPoint)ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
