@@ -49,10 +49,8 @@ namespace OCR
 
         private void Init()
         {
-            IConnectionPoint ppCP = null;
             Guid riid = typeof(__SpeedOCR).GUID;
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
     }
