@@ -15,7 +15,7 @@ namespace OCR
     {
     }
 
-    [ComEventInterface(typeof(__SpeedOCR), typeof(__SpeedOCR_EventProvider)), TypeLibType(0x10)]
+    [ComEventInterface(typeof(__SpeedOCR), typeof(__SpeedOCR_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface __SpeedOCR_Event
     {
     }
@@ -101,7 +101,7 @@ namespace OCR
         反转 = 150
     }
 
-    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("DE855668-6C02-4CD3-B610-E54A1E4CEF3D"), TypeLibType(0x20), ComSourceInterfaces("OCR.__SpeedOCR\0\0")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("DE855668-6C02-4CD3-B610-E54A1E4CEF3D"), TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("OCR.__SpeedOCR\0\0")]
     public class SpeedOCRClass : _SpeedOCR, SpeedOCR, __SpeedOCR_Event
     {
         // Methods
